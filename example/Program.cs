@@ -65,7 +65,6 @@ public static class Program
     // A 0.02 s frame: keys (w a d space), clicks on the Menu, contacts (TagA/TagB).
     public static void Play(string line)
     {
-        Input.keys.Clear();
         foreach (var word in line.Split(' ', StringSplitOptions.RemoveEmptyEntries))
         {
             var colliders = word.Split('/').Select(tag => GameObject.FindGameObjectWithTag(tag)?.GetComponent<Collider2D>()).ToList();
@@ -87,5 +86,6 @@ public static class Program
             }
         }
         SceneManager.Frame(0.02f);
+        Input.keys.Clear();
     }
 }
