@@ -122,6 +122,6 @@ public static class Input
 public static class Time { public static float deltaTime; }
 public static class Debug { public static void Log(object message) => System.Console.WriteLine(message); }
 
-public static class Random { public static float Range(float min, float max) => min + (float)System.Random.Shared.NextDouble() * (max - min); }
+public static class Random { public static float Range(float min, float max) => min + System.Random.Shared.NextSingle() * (max - min); }
 
 public static class Application { public static bool quit; public static void Quit() => quit = true; }
