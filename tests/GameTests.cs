@@ -4,9 +4,9 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-public class JobTests
+public class GameTests
 {
-    public JobTests()
+    public GameTests()
     {
         SceneManager.layouts["Crossbear"] = Program.Crossbear;
         SceneManager.LoadScene("Crossbear");
